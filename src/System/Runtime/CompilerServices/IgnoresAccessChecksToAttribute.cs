@@ -1,0 +1,12 @@
+#if !NET5_0_OR_GREATER
+using System;
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    sealed class IgnoresAccessChecksToAttribute : Attribute
+    {
+        internal IgnoresAccessChecksToAttribute(string assemblyName) { }
+    }
+}
+#endif
