@@ -36,8 +36,7 @@ namespace BelmontModdedCompats
             orig(self);
             if (Helpers.isBelmontInPlay)
             {
-                Scene scene = SceneManager.GetActiveScene();
-                string name = scene.name;
+                string name = SceneManager.GetActiveScene().name;
 
                 // Scene names must match exactly and case-sensitively; any scene not listed falls
                 // through and gets no chest.
